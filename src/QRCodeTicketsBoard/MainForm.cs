@@ -104,8 +104,8 @@ namespace QRCodeTicketsBoard
                         tmpstr2 = "{" + tmpstr2;
                         if (tmpstr2.IndexOf("\"DEBUG\":") != -1)
                         {
-                            tcp_2_flag = true;
                             DEV[DEV_Num] = JsonConvert.DeserializeObject<DEV_C>(tmpstr2);
+                            tcp_2_flag = true;
                             if (tcp_read_flag==true)
                             {
                                 tcp_read_flag = false;
@@ -362,7 +362,6 @@ namespace QRCodeTicketsBoard
             this.debug_text.Text += "其它参数已填入到相应文本框\r\n";
             this.debug_text.Select(this.debug_text.Text.Length, 0);//设置焦点
             this.debug_text.ScrollToCaret();//滚动到当前行
-            this.tcp_2_data = "";
             tcp_2_flag = false;
 
         }
