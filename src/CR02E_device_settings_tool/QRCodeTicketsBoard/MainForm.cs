@@ -42,7 +42,7 @@ namespace QRCodeTicketsBoard
 
             if (ValidateMode.Length > 0)
             {
-                ValidationModeMsg.AppendFormat("\" ValidateMode\":\"{0}\",", ValidateMode);
+                ValidationModeMsg.AppendFormat("\"ValidateMode\":\"{0}\",", ValidateMode);
             }
             if (OffOn.Length > 0)
             {
@@ -194,7 +194,7 @@ namespace QRCodeTicketsBoard
                 sbSql.AppendFormat("\"Relay1Time\":\"{0}\",", Relay1Time_);
             }
             //*************韦根输出格式_IC卡*******
-            string WGOutIC = WGOutIC_26.Checked ? "26" : WGOutIC_34.Checked ? "34 " : "其他";
+            string WGOutIC = WGOutIC_26.Checked ? "26" : WGOutIC_34.Checked ? "34" : "其他";
             if (WGOutIC.Length > 0)
             {
                 sbSql.AppendFormat("\"WGOutIC\":\"{0}\",", WGOutIC);
