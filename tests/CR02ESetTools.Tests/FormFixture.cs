@@ -81,7 +81,7 @@ namespace CR02ESetTools.Tests
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
                 if (box == null) return;
-                text = string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text)) + "|" + ReadBoxMessage(box);
+                text = string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
                 timer.Stop();
                 box.Close();
             };
@@ -90,9 +90,6 @@ namespace CR02ESetTools.Tests
             timer.Stop();
             return text;
         }
-
-        static string ReadBoxMessage(Form box) =>
-            string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
 
         /// <summary>Starts a CR02E stand-in on a loopback address.</summary>
         protected void Device(string ip, string pwd = "666666")

@@ -99,6 +99,20 @@ namespace CR02ESetTools.Tests
             Assert.Equal(Color.Black, Get<Label>("label_timeout").ForeColor);
         }
 
+        [Fact]
+        public void OfflineRuleModesShowAndSendTheQRKey()
+        {
+            Page("RecConfigPage");
+            ComboBox mode = Get<ComboBox>("OfflineValidate");
+            mode.SelectedIndex = 3;
+            Assert.True(Get<Panel>("panel1").Visible);
+            Assert.Equal("CB1712345678", Get<TextBox>("QRKey").Text);
+            Assert.Contains("\"QRKey\":\"CB1712345678\",\"ValidateMode\":\"0\",\"OfflineValidate\":\"3\"", (string)Call("Verification"));
+            mode.SelectedIndex = 4;
+            Assert.False(Get<Panel>("panel1").Visible);
+            Assert.DoesNotContain("\"QRKey\"", (string)Call("Verification"));
+        }
+
         string FieldName(TabPage p) => typeof(MainForm).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).First(f => f.GetValue(form) == p).Name;
     }
 }

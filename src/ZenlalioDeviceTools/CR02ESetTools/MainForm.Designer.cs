@@ -856,13 +856,13 @@ namespace QRCodeTicketsBoard
             // ICFormat_10
             // 
             this.ICFormat_10.AutoSize = true;
-            this.ICFormat_10.Location = new System.Drawing.Point(95, 5);
+            this.ICFormat_10.Location = new System.Drawing.Point(115, 5);
             this.ICFormat_10.Text = "10位";
             // 
             // ICFormat_16
             // 
             this.ICFormat_16.AutoSize = true;
-            this.ICFormat_16.Location = new System.Drawing.Point(185, 5);
+            this.ICFormat_16.Location = new System.Drawing.Point(225, 5);
             this.ICFormat_16.Text = "16位";
             // 
             // IdFormat_8
@@ -874,19 +874,19 @@ namespace QRCodeTicketsBoard
             // IdFormat_10
             // 
             this.IdFormat_10.AutoSize = true;
-            this.IdFormat_10.Location = new System.Drawing.Point(95, 5);
+            this.IdFormat_10.Location = new System.Drawing.Point(115, 5);
             this.IdFormat_10.Text = "10位";
             // 
             // IdFormat_16
             // 
             this.IdFormat_16.AutoSize = true;
-            this.IdFormat_16.Location = new System.Drawing.Point(185, 5);
+            this.IdFormat_16.Location = new System.Drawing.Point(225, 5);
             this.IdFormat_16.Text = "16位";
             // 
             // IdFormat_19
             // 
             this.IdFormat_19.AutoSize = true;
-            this.IdFormat_19.Location = new System.Drawing.Point(275, 5);
+            this.IdFormat_19.Location = new System.Drawing.Point(335, 5);
             this.IdFormat_19.Text = "19位";
             // 
             // groupBox8
@@ -934,7 +934,7 @@ namespace QRCodeTicketsBoard
             // ICOrder1
             // 
             this.ICOrder1.AutoSize = true;
-            this.ICOrder1.Location = new System.Drawing.Point(95, 5);
+            this.ICOrder1.Location = new System.Drawing.Point(115, 5);
             this.ICOrder1.Text = "反序";
             // 
             // IdOrder0
@@ -946,7 +946,7 @@ namespace QRCodeTicketsBoard
             // IdOrder1
             // 
             this.IdOrder1.AutoSize = true;
-            this.IdOrder1.Location = new System.Drawing.Point(95, 5);
+            this.IdOrder1.Location = new System.Drawing.Point(115, 5);
             this.IdOrder1.Text = "反序";
             // 
             // groupBox9
@@ -1133,7 +1133,7 @@ namespace QRCodeTicketsBoard
             // ICSerKeyType_B
             // 
             this.ICSerKeyType_B.AutoSize = true;
-            this.ICSerKeyType_B.Location = new System.Drawing.Point(150, 132);
+            this.ICSerKeyType_B.Location = new System.Drawing.Point(200, 132);
             this.ICSerKeyType_B.Visible = false;
             this.ICSerKeyType_B.Text = "B";
             // 
@@ -1260,21 +1260,21 @@ namespace QRCodeTicketsBoard
             // Relay1Type_1
             // 
             this.Relay1Type_1.AutoSize = true;
-            this.Relay1Type_1.Location = new System.Drawing.Point(420, 26);
+            this.Relay1Type_1.Location = new System.Drawing.Point(430, 26);
             this.Relay1Type_1.Visible = false;
             this.Relay1Type_1.Text = "保留";
             // 
             // Relay1Type_2
             // 
             this.Relay1Type_2.AutoSize = true;
-            this.Relay1Type_2.Location = new System.Drawing.Point(180, 26);
+            this.Relay1Type_2.Location = new System.Drawing.Point(210, 26);
             this.Relay1Type_2.Text = "常开";
             this.Relay1Type_2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
             // 
             // Relay1Type_3
             // 
             this.Relay1Type_3.AutoSize = true;
-            this.Relay1Type_3.Location = new System.Drawing.Point(260, 26);
+            this.Relay1Type_3.Location = new System.Drawing.Point(320, 26);
             this.Relay1Type_3.Text = "常闭";
             this.Relay1Type_3.CheckedChanged += new System.EventHandler(this.Relay1Type_3_CheckedChanged);
             // 
@@ -1339,19 +1339,19 @@ namespace QRCodeTicketsBoard
             // WGOutIC_34
             // 
             this.WGOutIC_34.AutoSize = true;
-            this.WGOutIC_34.Location = new System.Drawing.Point(85, 6);
+            this.WGOutIC_34.Location = new System.Drawing.Point(115, 6);
             this.WGOutIC_34.Text = "34";
             // 
             // WGOutIC_qi
             // 
             this.WGOutIC_qi.AutoSize = true;
-            this.WGOutIC_qi.Location = new System.Drawing.Point(165, 6);
+            this.WGOutIC_qi.Location = new System.Drawing.Point(225, 6);
             this.WGOutIC_qi.Text = "其他";
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(245, 4);
-            this.textBox9.Size = new System.Drawing.Size(60, 21);
+            this.textBox9.Location = new System.Drawing.Point(335, 4);
+            this.textBox9.Size = new System.Drawing.Size(50, 21);
             // 
             // label15
             // 
@@ -1378,25 +1378,25 @@ namespace QRCodeTicketsBoard
             // WGOutId_34
             // 
             this.WGOutId_34.AutoSize = true;
-            this.WGOutId_34.Location = new System.Drawing.Point(85, 6);
+            this.WGOutId_34.Location = new System.Drawing.Point(115, 6);
             this.WGOutId_34.Text = "34";
             // 
             // WGOutId_66
             // 
             this.WGOutId_66.AutoSize = true;
-            this.WGOutId_66.Location = new System.Drawing.Point(165, 6);
+            this.WGOutId_66.Location = new System.Drawing.Point(225, 6);
             this.WGOutId_66.Text = "66";
             // 
             // radioButton21
             // 
             this.radioButton21.AutoSize = true;
-            this.radioButton21.Location = new System.Drawing.Point(245, 6);
+            this.radioButton21.Location = new System.Drawing.Point(335, 6);
             this.radioButton21.Text = "其他";
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(325, 4);
-            this.textBox10.Size = new System.Drawing.Size(60, 21);
+            this.textBox10.Location = new System.Drawing.Point(445, 4);
+            this.textBox10.Size = new System.Drawing.Size(50, 21);
             // 
             // label32
             // 
@@ -1423,25 +1423,25 @@ namespace QRCodeTicketsBoard
             // WGOutQR_34
             // 
             this.WGOutQR_34.AutoSize = true;
-            this.WGOutQR_34.Location = new System.Drawing.Point(85, 6);
+            this.WGOutQR_34.Location = new System.Drawing.Point(115, 6);
             this.WGOutQR_34.Text = "34";
             // 
             // WGOutQR_66
             // 
             this.WGOutQR_66.AutoSize = true;
-            this.WGOutQR_66.Location = new System.Drawing.Point(165, 6);
+            this.WGOutQR_66.Location = new System.Drawing.Point(225, 6);
             this.WGOutQR_66.Text = "66";
             // 
             // radioButton27
             // 
             this.radioButton27.AutoSize = true;
-            this.radioButton27.Location = new System.Drawing.Point(245, 6);
+            this.radioButton27.Location = new System.Drawing.Point(335, 6);
             this.radioButton27.Text = "其他";
             // 
             // textBox11
             // 
-            this.textBox11.Location = new System.Drawing.Point(325, 4);
-            this.textBox11.Size = new System.Drawing.Size(60, 21);
+            this.textBox11.Location = new System.Drawing.Point(445, 4);
+            this.textBox11.Size = new System.Drawing.Size(50, 21);
             // 
             // label33
             // 
@@ -1466,13 +1466,13 @@ namespace QRCodeTicketsBoard
             // WGOutKey8
             // 
             this.WGOutKey8.AutoSize = true;
-            this.WGOutKey8.Location = new System.Drawing.Point(85, 6);
+            this.WGOutKey8.Location = new System.Drawing.Point(115, 6);
             this.WGOutKey8.Text = "8位";
             // 
             // radioButton30
             // 
             this.radioButton30.AutoSize = true;
-            this.radioButton30.Location = new System.Drawing.Point(165, 6);
+            this.radioButton30.Location = new System.Drawing.Point(225, 6);
             this.radioButton30.Text = "卡格式";
             // 
             // label40
@@ -1763,13 +1763,13 @@ namespace QRCodeTicketsBoard
             // IDcard
             // 
             this.IDcard.AutoSize = true;
-            this.IDcard.Location = new System.Drawing.Point(180, 56);
+            this.IDcard.Location = new System.Drawing.Point(210, 56);
             this.IDcard.Text = "ID卡";
             // 
             // C
             // 
             this.C.AutoSize = true;
-            this.C.Location = new System.Drawing.Point(260, 56);
+            this.C.Location = new System.Drawing.Point(320, 56);
             this.C.Text = "IC卡";
             // 
             // label51
@@ -1821,7 +1821,7 @@ namespace QRCodeTicketsBoard
             // radioButton2
             // 
             this.radioButton2.AutoSize = true;
-            this.radioButton2.Location = new System.Drawing.Point(80, 6);
+            this.radioButton2.Location = new System.Drawing.Point(110, 6);
             this.radioButton2.Text = "删除";
             // 
             // tcp2_timer
