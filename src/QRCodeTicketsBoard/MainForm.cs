@@ -98,9 +98,10 @@ namespace QRCodeTicketsBoard
                     {
 
                         length = streamToServer_3.Read(Rxbuffer, 0, Rxbuffer.Length);
+                        if (length == 0) break;//对方已关闭
                         RxStr = Encoding.ASCII.GetString(Rxbuffer, 0, length);
                         string[] tmpstr = RxStr.Split('{');
-                        string tmpstr2 = tmpstr[1];
+                        string tmpstr2 = tmpstr.Length > 1 ? tmpstr[1] : "";
                         tmpstr2 = "{" + tmpstr2;
                         if (tmpstr2.IndexOf("\"DEBUG\":") != -1)
                         {

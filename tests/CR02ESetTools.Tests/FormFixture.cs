@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using QRCodeTicketsBoard;
@@ -19,6 +22,7 @@ namespace CR02ESetTools.Tests
         static readonly string bin = AppDomain.CurrentDomain.BaseDirectory;
         readonly string oldDir = Directory.GetCurrentDirectory();
         readonly List<Process> devices = new List<Process>();
+        readonly List<TcpListener> fakes = new List<TcpListener>();
         protected readonly string dir = Path.Combine(Path.GetTempPath(), "cr02e-" + Guid.NewGuid().ToString("N"));
         protected MainForm form;
 
@@ -43,6 +47,7 @@ namespace CR02ESetTools.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             Application.DoEvents();
             foreach (Process p in devices) { try { p.Kill(); p.WaitForExit(); } catch (Exception) { } }
+            foreach (TcpListener l in fakes) l.Stop();
             Directory.SetCurrentDirectory(oldDir);
         }
 
@@ -101,6 +106,32 @@ namespace CR02ESetTools.Tests
             });
             devices.Add(p);
             Assert.Contains("listening", p.StandardOutput.ReadLine());
+        }
+
+        /// <summary>A reader on a loopback address that answers each thing the tool sends with the next reply, as it is.</summary>
+        protected void Fake(string ip, params string[] replies)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Parse(ip), 2018);
+            listener.Start();
+            fakes.Add(listener);
+            new Thread(() =>
+            {
+                try
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    {
+                        NetworkStream stream = client.GetStream();
+                        byte[] buffer = new byte[4096];
+                        foreach (string reply in replies)
+                        {
+                            stream.Read(buffer, 0, buffer.Length);
+                            stream.Write(Encoding.ASCII.GetBytes(reply), 0, reply.Length);
+                        }
+                        while (stream.Read(buffer, 0, buffer.Length) > 0) { }
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
         }
 
         protected void KillDevices()

@@ -14,7 +14,7 @@ namespace CR02ESetTools.Tests
         [Fact]
         public void KeysAreReadAndWrittenWithinTheirSection()
         {
-            File.WriteAllText(path, "[A]\nx=1\n[B]\nx=2\n");
+            File.WriteAllText(path, "[A]\nx=1\n\n[B]\n\nx=2\n");
             Ini ini = new Ini(path);
             Assert.Equal("2", ini.IniReadValue("B", "x", ""));
             Assert.Equal("none", ini.IniReadValue("A", "y", "none"));
@@ -30,12 +30,13 @@ namespace CR02ESetTools.Tests
         }
 
         [Fact]
-        public void WithoutAFileNothingIsKept()
+        public void WithoutAFileTheFileIsMade()
         {
-            Ini ini = new Ini(path + ".missing");
-            ini.IniWriteValue("A", "x", "1");
-            Assert.False(File.Exists(path + ".missing"));
+            File.Delete(path);
+            Ini ini = new Ini(path);
             Assert.Equal("d", ini.IniReadValue("A", "x", "d"));
+            ini.IniWriteValue("A", "x", "1");
+            Assert.Equal("1", ini.IniReadValue("A", "x", "d"));
         }
     }
 }

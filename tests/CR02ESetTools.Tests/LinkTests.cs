@@ -1,3 +1,5 @@
+using System;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,6 +12,7 @@ namespace CR02ESetTools.Tests
         {
             Device("127.0.0.23");
             Device("127.0.0.24");
+            Fake("127.0.0.25", "busy", "{\"IP\":\"127.0.0.25\",\"UID\":\"U25\",\"SN\":\"S25\"}");
             Page("link");
             Get<TextBox>("WG_TEXT").Text = "";
             Assert.Contains("网关不能为空", MessageOf(() => Click("Search_But")));
@@ -17,7 +20,7 @@ namespace CR02ESetTools.Tests
             Get<TextBox>("WG_TEXT").Text = "127.0.0.1";
             Click("Search_But");
             ComboBox list = Get<ComboBox>("Device_Select");
-            Assert.True(Pump(() => list.Items.Count == 2 && list.Items[0].ToString().StartsWith("IP:"), 15000));
+            Assert.True(Pump(() => list.Items.Count == 3 && list.Items.Contains("IP:127.0.0.25  UID:U25 SN:S25"), 15000));
             list.SelectedIndex = 1;
             string ip = Get<TextBox>("Device_IP").Text;
             Assert.True(ip == "127.0.0.23" || ip == "127.0.0.24", ip);
@@ -43,6 +46,12 @@ namespace CR02ESetTools.Tests
             Assert.True(Pump(() => Log.Contains("网络已断开，请重新连接")), Log);
             Assert.True(Get<Button>("Link_button_2").Enabled);
             Assert.False(Get<Button>("read_data_but").Enabled);
+
+            Fake("127.0.0.25", "Result:OK", "{\"Result\":\"1\"}");
+            Connect("127.0.0.25");
+            Assert.True(Pump(() => Log.Contains("Result:OK{\"Result\":\"1\"}")), Log);
+            Call("button2_Click", null, EventArgs.Empty);
+            Assert.True(Get<TcpClient>("tcp_1").Connected);
         }
 
         [Fact]

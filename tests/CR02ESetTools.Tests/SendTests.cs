@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
+using ZXing;
 
 namespace CR02ESetTools.Tests
 {
@@ -122,6 +124,7 @@ namespace CR02ESetTools.Tests
             Page("OtherConfigPage");
             Get<RadioButton>("rb_fu").PerformClick();
             Assert.False(Get<RadioButton>("rb_DevVersion").Checked);
+            Assert.Equal("_CB_CONFIG_S02E:{\"CmdCode\":99,\"DevPwd\":\"666666\"}", new BarcodeReader().Decode((Bitmap)Get<PictureBox>("pictureBox1").Image).Text);
             Send("OtherConfigPage", "\"ViewId\":\"\"");
 
             Get<RadioButton>("rb_restart").PerformClick();

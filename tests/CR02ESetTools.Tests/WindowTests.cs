@@ -2,8 +2,10 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using QRCodeTicketsBoard;
+using ThoughtWorks.QRCode.Codec;
 using Xunit;
 using ZXing;
 
@@ -37,8 +39,11 @@ namespace CR02ESetTools.Tests
             Get<TextBox>("UID").Text = "U0042";
             Click("btn_create");
 
-            Result qr = new BarcodeReader().Decode((Bitmap)Get<PictureBox>("pictureBox1").Image);
+            Bitmap image = (Bitmap)Get<PictureBox>("pictureBox1").Image;
+            Result qr = new BarcodeReader().Decode(image);
             Assert.Equal(Call("getSysSqlStr"), qr.Text);
+            Bitmap plain = new QRCodeEncoder { QRCodeScale = 4, QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M }.Encode(qr.Text, Encoding.UTF8);
+            Assert.Equal(plain.Width + 4, image.Width);
             Assert.StartsWith("_CB_CONFIG_S02E:{\"ServerIP\":\"127.0.0.1:8080\",\"ViewId\":\"D001\",\"UID\":\"U0042\",\"Timeout\":\"5000\",\"DHCP\":\"1\"", qr.Text);
             Assert.Equal("U0042", new Ini("Config.ini").IniReadValue("SysConfigPage", "UID", ""));
         }

@@ -429,7 +429,6 @@ namespace QRCodeTicketsBoard
 
         private void btn_OtherPageRadioButton_Click(object sender, EventArgs e)
         {
-            btn_create_Click(sender, e);
             System.Windows.Forms.RadioButton rb = (System.Windows.Forms.RadioButton)sender;//获取发出命令的对象
             if (rb.Checked)
             {
@@ -444,6 +443,7 @@ namespace QRCodeTicketsBoard
                             rb1.Checked = false;
                         }
                     }
+                    btn_create_Click(sender, e);
                     foreach (Control c in grpOtherPage.Controls)
                     {
                         if (c is RadioButton)
@@ -465,6 +465,7 @@ namespace QRCodeTicketsBoard
                             rb1.Checked = false;
                         }
                     }
+                    btn_create_Click(sender, e);
                     foreach (Control c in pnlOtherPage.Controls)
                     {
                         if (c is RadioButton)
@@ -909,6 +910,7 @@ namespace QRCodeTicketsBoard
                 {
 
                     tcp_1 = new TcpClient();
+                    tcp_1.Connect(Device_IP.Text, 2018);
                     if (tcp_1.Connected)
                     {
                         streamToServer_1 = tcp_1.GetStream();
@@ -1135,7 +1137,7 @@ namespace QRCodeTicketsBoard
 
                         int k = stream.Read(buf, 0, buf.Length);
                         getstring = getstring + Encoding.ASCII.GetString(buf, 0, k);
-                        string kk = getstring.Split('{')[1];
+                        string kk = getstring.Contains("{") ? getstring.Split('{')[1] : "";
                         getstring = "{" + kk;
 
                         if (getstring.IndexOf("_CB_CONFIG_S02E") != -1 || getstring.IndexOf("IP") != -1)
@@ -1149,8 +1151,11 @@ namespace QRCodeTicketsBoard
                     //IP，序列号，UID         
                     this.Invoke(myMainUI, dev.IP + " (UID:" + dev.UID + ",SN:" + dev.SN + ")");
                     Application.DoEvents();
-                    DEV[DEV_count] = dev;
-                    DEV_count += 1;
+                    lock (DEV)
+                    {
+                        DEV[DEV_count] = dev;
+                        DEV_count += 1;
+                    }
 
                     stream.Close();
                     DEV_flag = true;
@@ -1163,7 +1168,7 @@ namespace QRCodeTicketsBoard
             }
             finally
             {
-                Thread_count -= 1;
+                Interlocked.Decrement(ref Thread_count);
                 client.Close();
             }
         }

@@ -41,12 +41,12 @@ namespace QRCodeTicketsBoard
                 bool isfind = false; //是否找到
 
                 //赋与初始值
-                reader = new StreamReader(FileName, Encoding.UTF8);
+                reader = new StreamReader(FileName, Encoding.Default);
                 content = reader.ReadLine(); //默认读取第一行
                 content = (content == null? string.Empty :content.Trim());
 
                 //判断有没有内容。
-                while (content.Length > 0)
+                while (content.Length > 0 || !reader.EndOfStream)
                 {
                     //判断是否找到当前节点(如果不写这个判断就会导致别的节点下面的内容被读取)。
                     if (!isfind)
@@ -114,12 +114,12 @@ namespace QRCodeTicketsBoard
                 bool iscontinue = true; // 是否继续检查别的节点。
 
                 //赋与初始值
-                StreamReader reader = new StreamReader(FileName, Encoding.Default);//事先声明编码类型(用作存储格式)。
+                StreamReader reader = new StreamReader(File.Open(FileName, FileMode.OpenOrCreate), Encoding.Default);//事先声明编码类型(用作存储格式)。
                 string values = reader.ReadLine(); //逐行读取
 
                 values = (values == null ? string.Empty : values.Trim()); //判断是否为空
 
-                while (values.Length > 0)
+                while (values.Length > 0 || !reader.EndOfStream)
                 {
                     //判断 iscontinue （已经完成了初次检查并且写入/修改。）
                     if (iscontinue)

@@ -59,7 +59,7 @@ namespace QRCodeTicketsBoard
                 Pen mypen = new Pen(backcolor, bottomspace);
                 graphics.DrawRectangle(mypen, 0, 0, restwidth, restheight);
 
-                Image resultImg = img;
+                Image resultImg = res;
                 return resultImg;
             }
             catch (Exception ex)
