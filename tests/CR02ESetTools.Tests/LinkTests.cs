@@ -50,7 +50,7 @@ namespace CR02ESetTools.Tests
             Fake("127.0.0.25", "Result:OK", "{\"Result\":\"1\"}");
             Connect("127.0.0.25");
             Assert.True(Pump(() => Log.Contains("Result:OK{\"Result\":\"1\"}")), Log);
-            Call("button2_Click", null, EventArgs.Empty);
+            Call("Link_button_Click", null, EventArgs.Empty);
             Assert.True(Get<TcpClient>("tcp_1").Connected);
         }
 

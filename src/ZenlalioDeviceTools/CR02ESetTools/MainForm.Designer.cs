@@ -501,14 +501,14 @@ namespace QRCodeTicketsBoard
             this.Link_button_2.Location = new System.Drawing.Point(250, 89);
             this.Link_button_2.Size = new System.Drawing.Size(70, 27);
             this.Link_button_2.Text = "连接";
-            this.Link_button_2.Click += new System.EventHandler(this.button2_Click_1);
+            this.Link_button_2.Click += new System.EventHandler(this.Link_button_2_Click);
             // 
             // OFFLink_button_2
             // 
             this.OFFLink_button_2.Location = new System.Drawing.Point(330, 89);
             this.OFFLink_button_2.Size = new System.Drawing.Size(70, 27);
             this.OFFLink_button_2.Text = "断开";
-            this.OFFLink_button_2.Click += new System.EventHandler(this.button3_Click);
+            this.OFFLink_button_2.Click += new System.EventHandler(this.OFFLink_button_2_Click);
             // 
             // read_data_but
             // 
@@ -1269,7 +1269,7 @@ namespace QRCodeTicketsBoard
             this.Relay1Type_2.AutoSize = true;
             this.Relay1Type_2.Location = new System.Drawing.Point(210, 26);
             this.Relay1Type_2.Text = "常开";
-            this.Relay1Type_2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.Relay1Type_2.CheckedChanged += new System.EventHandler(this.Relay1Type_2_CheckedChanged);
             // 
             // Relay1Type_3
             // 

@@ -83,7 +83,7 @@ namespace QRCodeTicketsBoard
             }
         }
 
-        public void tcp_Thread(Object Point)
+        public void tcp_Thread(Object index)
         {
             try
             {
@@ -137,7 +137,7 @@ namespace QRCodeTicketsBoard
             }
         }
 
-        private void button2_Click_1(object sender, EventArgs e)
+        private void Link_button_2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -187,7 +187,7 @@ namespace QRCodeTicketsBoard
         }
 
 
-        private void button3_Click(object sender, EventArgs e)
+        private void OFFLink_button_2_Click(object sender, EventArgs e)
         {
             try
             {
@@ -260,9 +260,9 @@ namespace QRCodeTicketsBoard
             this.ViewId.Text = this.DEV[DEV_Num].ViewId;
             this.UID.Text = this.DEV[DEV_Num].UID;
             this.UKey.Text = this.DEV[DEV_Num].UKey;
-            int __Timeout = Convert.ToInt32(this.DEV[DEV_Num].Timeout);
-            __Timeout /= 1000;
-            this.Timeout.Text = __Timeout.ToString();
+            int timeoutSec = Convert.ToInt32(this.DEV[DEV_Num].Timeout);
+            timeoutSec /= 1000;
+            this.Timeout.Text = timeoutSec.ToString();
             if (this.DEV[DEV_Num].DHCP == "1") { this.DHCP.Checked = true; }
             if (this.DEV[DEV_Num].DHCP == "0") { this.SetIP.Checked = true; }
             this.IP.Text = this.DEV[DEV_Num].IP;

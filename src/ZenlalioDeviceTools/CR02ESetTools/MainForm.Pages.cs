@@ -512,7 +512,7 @@ namespace QRCodeTicketsBoard
             if (tab_sys_settings.SelectedTab == AdvancedConfigPage)
             {
                 sbSql = "";
-                sbSql += @get();
+                sbSql += getAdvancedSqlStr();
             }
             if (tab_sys_settings.SelectedTab == RecConfigPage)
             {
@@ -709,7 +709,7 @@ namespace QRCodeTicketsBoard
 
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void Relay1Type_2_CheckedChanged(object sender, EventArgs e)
         {
             label25.Visible = false;
             Relay1Time.Visible = false;
@@ -898,7 +898,7 @@ namespace QRCodeTicketsBoard
 
 
 
-        private void button2_Click(object sender, EventArgs e)
+        private void Link_button_Click(object sender, EventArgs e)
         {
             if (Device_IP.Text == string.Empty)
             {
@@ -972,7 +972,7 @@ namespace QRCodeTicketsBoard
             if (tab_sys_settings.SelectedTab == AdvancedConfigPage)
             {
                 sbSql = "";
-                sbSql += @get();
+                sbSql += getAdvancedSqlStr();
             }
             if (tab_sys_settings.SelectedTab == RecConfigPage)
             {
@@ -1097,9 +1097,9 @@ namespace QRCodeTicketsBoard
             }
         }
 
-        public void Scan(object Point)
+        public void Scan(object host)
         {
-            int i = (int)Point;
+            int i = (int)host;
             uint scan_cnt = 0;//循环三次，不等于，跳出循环
             DEV_C dev;
             string Device_IP = IP_WG + i.ToString();

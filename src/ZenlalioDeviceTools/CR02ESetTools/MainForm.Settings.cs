@@ -827,7 +827,7 @@ namespace QRCodeTicketsBoard
             return s2;
         }
 
-        private string get()
+        private string getAdvancedSqlStr()
         {
             StringBuilder strsql = new StringBuilder();
 
