@@ -152,10 +152,7 @@ namespace QRCodeTicketsBoard
             }
 
 
-            string strJson12 = ValidationModeMsg.ToString();
-            string strJson13 = "{" + strJson12 + "}";
-
-            string s = Tou + strJson13;
+            string s = Tou + "{" + ValidationModeMsg + "}";
 
             //保存至INI
             ini.IniWriteValue("RecConfigPage", "ValidateMode", ValidateMode);
@@ -249,10 +246,7 @@ namespace QRCodeTicketsBoard
             }
 
 
-            string strJson12 = sbSql.ToString();
-            string strJson13 = "{" + strJson12 + "}";
-
-            string s = Tou + strJson13;
+            string s = Tou + "{" + sbSql + "}";
 
             ini.IniWriteValue("OutputConfigPage", "Relay1Type", RELAY1Type);
             ini.IniWriteValue("OutputConfigPage", "Relay1Time", Relay1Time_);
@@ -341,12 +335,7 @@ namespace QRCodeTicketsBoard
             }
 
 
-            string strJson12 = sbSql.ToString();
-            string strJson13 = "{" + strJson12 + "}";
-
-            string s = Tou + strJson13;
-
-            return s;
+            return Tou + "{" + sbSql + "}";
         }
 
         private string Add()
@@ -400,14 +389,9 @@ namespace QRCodeTicketsBoard
             }
 
 
-            string strJson13 = sb.ToString();
-            string strJson = "[{" + strJson13 + "}]";
+            string strJson = "[{" + sb + "}]";
 
-            string strJson14 = Tou + "{" + sbCMD + "\"CmdParams\":" + strJson + "}";
-
-
-
-            return strJson14;
+            return Tou + "{" + sbCMD + "\"CmdParams\":" + strJson + "}";
 
         }
 

@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.ComponentModel;
 using ThoughtWorks.QRCode.Codec;
 using System.Threading;
-using QRCodeTicketsBoard;
 using Newtonsoft.Json.Linq;
 
 
@@ -35,7 +34,7 @@ namespace QRCodeTicketsBoard
 	string sbSql = "";
         private int Thread_count=0;	//创建数量
         private Thread[] Search_tharr=new Thread [256];	//创建256个线程
-	private MainForm.DEV_C[] DEV = new MainForm.DEV_C[256];
+	private DEV_C[] DEV = new DEV_C[256];
 	private UInt32 DEV_count=0;	//已搜索到的设备数目
 	bool DEV_flag=false;
         bool tcp_Thread_flag = false;
@@ -821,10 +820,7 @@ namespace QRCodeTicketsBoard
                 strsql.AppendFormat("\"CmdCode\":{0}", CmdCode_Text);
             }
 
-            string page = strsql.ToString();
-            string s1 = "{"+ page + "}";
-            string s2 = Tou + s1;
-            return s2;
+            return Tou + "{" + strsql + "}";
         }
 
         private string getAdvancedSqlStr()
@@ -909,10 +905,7 @@ namespace QRCodeTicketsBoard
                 strsql.AppendFormat("\"CmdCode\":{0}", CmdCode_Text);
             }
 
-            string page = strsql.ToString();
-            string s1 = "{" + page + "}";
-            string s2 = Tou + s1;
-            return s2;
+            return Tou + "{" + strsql + "}";
         }
     }
 }

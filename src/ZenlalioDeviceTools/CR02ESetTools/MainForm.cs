@@ -57,9 +57,6 @@ namespace QRCodeTicketsBoard
             public string DEBUG { get; set; }
             public string DateTime { get; set; }
             public string Firmware { get; set; }
-            public DEV_C()
-            {
-            }
         }
     }
 }

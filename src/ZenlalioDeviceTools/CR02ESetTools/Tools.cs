@@ -20,16 +20,14 @@ namespace QRCodeTicketsBoard
             try
             {
                 //编码器设置
-                int length = nr.Length;       //数据文字个数
-                byte[] byteTemp2 = System.Text.Encoding.UTF8.GetBytes(nr);
-                int length2 = byteTemp2.Length; //字节长度
+                int length = System.Text.Encoding.UTF8.GetBytes(nr).Length; //字节长度
                 QRCodeEncoder qrcoder = new QRCodeEncoder();
                 qrcoder.QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
                 qrcoder.QRCodeScale = 4;//4
                 int version = 0;
                 for (int i = 1; i < size.Length; i++)
                 {
-                    if (length2 <= size[i])
+                    if (length <= size[i])
                     {
                         version = i;
                         break;
@@ -39,12 +37,11 @@ namespace QRCodeTicketsBoard
                 qrcoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
 
                 //开始编码d
-                Bitmap img = qrcoder.Encode(nr.ToString(), System.Text.Encoding.GetEncoding("UTF-8"));
+                Bitmap img = qrcoder.Encode(nr, System.Text.Encoding.GetEncoding("UTF-8"));
                 int bottomspace = 4, leftspace = 4;
                 int restheight = img.Height + bottomspace;
                 int restwidth = img.Width + leftspace;
-                Color backcolor = new Color();
-                backcolor = Color.White;
+                Color backcolor = Color.White;
                 Bitmap res = new Bitmap(restwidth, restheight);
                 Graphics graphics = Graphics.FromImage(res);
 
@@ -59,8 +56,7 @@ namespace QRCodeTicketsBoard
                 Pen mypen = new Pen(backcolor, bottomspace);
                 graphics.DrawRectangle(mypen, 0, 0, restwidth, restheight);
 
-                Image resultImg = res;
-                return resultImg;
+                return res;
             }
             catch (Exception ex)
             {
@@ -79,13 +75,13 @@ namespace QRCodeTicketsBoard
             int[] key = new int[keychar.Length];
             for (int i = 0; i < keychar.Length; i++)
             {
-                key[i] = (int)keychar[i];
+                key[i] = keychar[i];
             }
             char[] strchar = str.ToCharArray();
             int[] data = new int[strchar.Length];
             for (int i = 0; i < strchar.Length; i++)
             {
-                data[i] = (int)strchar[i];
+                data[i] = strchar[i];
             }
 
             int sptr = 0;
@@ -157,7 +153,7 @@ namespace QRCodeTicketsBoard
             int[] key = new int[keychar.Length];
             for (int i = 0; i < keychar.Length; i++)
             {
-                key[i] = (int)keychar[i];
+                key[i] = keychar[i];
             }
 
             byte[] strchar = strToHexByte(str);
@@ -165,7 +161,7 @@ namespace QRCodeTicketsBoard
             int[] data = new int[strchar.Length];
             for (int i = 0; i < strchar.Length; i++)
             {
-                data[i] = (int)strchar[i];
+                data[i] = strchar[i];
             }
 
             int sptr = 0;
