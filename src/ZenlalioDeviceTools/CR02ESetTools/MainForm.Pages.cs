@@ -1086,12 +1086,12 @@ namespace QRCodeTicketsBoard
             int i = (int)host;
             uint scan_cnt = 0;//循环三次，不等于，跳出循环
             DEV_C dev;
-            string Device_IP = IP_WG + i.ToString();
+            string scan_ip = IP_WG + i.ToString();
             TcpClient client = new TcpClient();
 
             try
             {
-                IAsyncResult result = client.BeginConnect(IPAddress.Parse(Device_IP), 2018, null, null);//异步连接
+                IAsyncResult result = client.BeginConnect(IPAddress.Parse(scan_ip), 2018, null, null);//异步连接
 
                 bool success = result.AsyncWaitHandle.WaitOne(2000);    //等待2秒，然后超时
 
@@ -1121,8 +1121,8 @@ namespace QRCodeTicketsBoard
 
                         int k = stream.Read(buf, 0, buf.Length);
                         getstring = getstring + Encoding.ASCII.GetString(buf, 0, k);
-                        string kk = getstring.Contains("{") ? getstring.Split('{')[1] : "";
-                        getstring = "{" + kk;
+                        string body = getstring.Contains("{") ? getstring.Split('{')[1] : "";
+                        getstring = "{" + body;
 
                         if (getstring.IndexOf("_CB_CONFIG_S02E") != -1 || getstring.IndexOf("IP") != -1)
                         {
